@@ -278,7 +278,7 @@ namespace FILM
             string collection2 = "";
 
             Ini.Ini FilmIni = new Ini.Ini();
-            FilmIni.Load(Application.StartupPath + @"\FILM.Ini");
+            FilmIni.Load(Application.StartupPath + @"\FILM.ini");
 
             // 追加できる項目を分割し、保存
             if (col1 > 0)
@@ -462,8 +462,8 @@ namespace FILM
 
             for (int i = 0; i < num2; i++)    // ファイル数取得
             {
-                // Full path rebuilt from the folder column and the name, used by the date and size
-                // lookups.
+                // Full path rebuilt from the folder column and the name, written as 絶対パス and used
+                // by the date and size lookups.
                 string path = FileList.Items[i].SubItems[1].Text + "\\" + FileList.Items[i].Text;
 
                 //ファイル情報を取得するためのOBject型の生成
@@ -495,7 +495,7 @@ namespace FILM
                             break;
 
                         case "4":
-                            Output_Names = Output_Names + FileList.Items[i].SubItems[1].Text + ",";
+                            Output_Names = Output_Names + path + ",";
                             break;
 
                         case "5":
