@@ -28,13 +28,13 @@ namespace Ini
             foreach (string line in File.ReadAllLines(path, Encoding.Default))
             {
                 string text = line.Trim();
+                int Index = text.IndexOf('=');  // キー=値 の区切り
                 if (text.StartsWith("[") && text.EndsWith("]"))
                 {
                     section = text.Substring(1, text.Length - 2);  // [セクション名]
                 }
-                else if (text.IndexOf('=') > 0)
+                else if (Index > 0)
                 {
-                    int Index = text.IndexOf('=');  // キー=値
                     Set(section, text.Substring(0, Index), text.Substring(Index + 1));
                 }
             }
