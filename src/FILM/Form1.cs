@@ -138,8 +138,8 @@ namespace FILM
             FolderBrowserDialog fold = new FolderBrowserDialog();
             if (fold.ShowDialog() == DialogResult.OK)
             {
-                // savePath is formed by plain concatenation with the file name, so the folder must
-                // end with a separator.
+                // The folder is shown with a trailing separator; savePath adds one only where it is
+                // missing.
                 PathBox.Text = fold.SelectedPath + @"\";
             }
         }
@@ -329,7 +329,8 @@ namespace FILM
             }
 
             // 作成する保存リストの絶対パスを生成
-            string savePath = PathBox.Text + NameBox.Text;
+            // 保存先の末尾の"\"の有無によらず、フォルダの中に作成する
+            string savePath = PathBox.Text.TrimEnd('\\') + "\\" + NameBox.Text;
 
             // 指定したフォルダにファイルが存在するか確認
             if (Directory.Exists(PathBox.Text))
@@ -460,135 +461,153 @@ namespace FILM
             // element; Out[n] is read only for n below num1, so that element is never used.
             string[] Out = Output_Codes.Split(',');     // 選択された出力する項目を区切って配列に入れる
 
-            for (int i = 0; i < num2; i++)    // ファイル数取得
+            // 途中で例外が起きても、ファイルを閉じる
+            try
             {
-                // Full path rebuilt from the folder column and the name, written as 絶対パス and used
-                // by the date and size lookups.
-                string path = FileList.Items[i].SubItems[1].Text + "\\" + FileList.Items[i].Text;
-
-                //ファイル情報を取得するためのOBject型の生成
-                Shell32.ShellClass shell = new Shell32.ShellClass();
-                // ff and fi are fields because GetPropertyCollection reads ff, so they must be set
-                // for the current file before any property case runs.
-                ff = shell.NameSpace(FileList.Items[i].SubItems[1].Text + "\\");
-                fi = ff.ParseName(FileList.Items[i].Text);
-
-                // Drops the comma after the header or after the previous file's row and starts a
-                // new line, so each record ends cleanly; the last row's comma is trimmed at write
-                // time.
-                Output_Names = Output_Names.TrimEnd(new Char[] { ',' }) + "\n";
-
-                for (int n = 0; n < num1; n++) //　選択された出力する項目から呼び出されたIDの内容取得
+                for (int i = 0; i < num2; i++)    // ファイル数取得
                 {
-                    switch (Out[n])
+                    // Full path rebuilt from the folder column and the name, written as 絶対パス and used
+                    // by the date and size lookups.
+                    string path = FileList.Items[i].SubItems[1].Text + "\\" + FileList.Items[i].Text;
+
+                    //ファイル情報を取得するためのOBject型の生成
+                    Shell32.ShellClass shell = new Shell32.ShellClass();
+                    // ff and fi are fields because GetPropertyCollection reads ff, so they must be set
+                    // for the current file before any property case runs.
+                    ff = shell.NameSpace(FileList.Items[i].SubItems[1].Text + "\\");
+                    fi = ff.ParseName(FileList.Items[i].Text);
+
+                    // Drops the comma after the header or after the previous file's row and starts a
+                    // new line, so each record ends cleanly; the last row's comma is trimmed at write
+                    // time.
+                    Output_Names = Output_Names.TrimEnd(new Char[] { ',' }) + "\n";
+
+                    for (int n = 0; n < num1; n++) //　選択された出力する項目から呼び出されたIDの内容取得
                     {
-                        case "1":
-                            Output_Names = Output_Names + Path.GetFileNameWithoutExtension(FileList.Items[i].Text) + ",";
-                            break;
+                        switch (Out[n])
+                        {
+                            case "1":
+                                Output_Names = Output_Names + Path.GetFileNameWithoutExtension(FileList.Items[i].Text) + ",";
+                                break;
 
-                        case "2":
-                            Output_Names = Output_Names + FileList.Items[i].Text + ",";
-                            break;
+                            case "2":
+                                Output_Names = Output_Names + FileList.Items[i].Text + ",";
+                                break;
 
-                        case "3":
-                            Output_Names = Output_Names + Path.GetExtension(FileList.Items[i].Text) + ",";
-                            break;
+                            case "3":
+                                Output_Names = Output_Names + Path.GetExtension(FileList.Items[i].Text) + ",";
+                                break;
 
-                        case "4":
-                            Output_Names = Output_Names + path + ",";
-                            break;
+                            case "4":
+                                Output_Names = Output_Names + path + ",";
+                                break;
 
-                        case "5":
-                            DateTime createTime = File.GetCreationTime(path);
-                            Output_Names = Output_Names + createTime.ToString() + ",";
-                            break;
+                            case "5":
+                                DateTime createTime = File.GetCreationTime(path);
+                                Output_Names = Output_Names + createTime.ToString() + ",";
+                                break;
 
-                        case "6":
-                            DateTime updateTime = File.GetLastWriteTime(path);
-                            Output_Names = Output_Names + updateTime.ToString() + ",";
-                            break;
+                            case "6":
+                                DateTime updateTime = File.GetLastWriteTime(path);
+                                Output_Names = Output_Names + updateTime.ToString() + ",";
+                                break;
 
-                        case "7":
-                            DateTime accessTime = File.GetLastAccessTime(path);
-                            Output_Names = Output_Names + accessTime.ToString() + ",";
-                            break;
+                            case "7":
+                                DateTime accessTime = File.GetLastAccessTime(path);
+                                Output_Names = Output_Names + accessTime.ToString() + ",";
+                                break;
 
-                        case "8":
-                            FileInfo info1 = new FileInfo(path);
-                            long fileByte = info1.Length;
-                            Output_Names = Output_Names + fileByte + ",";
-                            break;
+                            case "8":
+                                // フォルダにはサイズが無いため、空欄にする
+                                if (Directory.Exists(path))
+                                {
+                                    Output_Names = Output_Names + ",";
+                                    break;
+                                }
+                                FileInfo info1 = new FileInfo(path);
+                                long fileByte = info1.Length;
+                                Output_Names = Output_Names + fileByte + ",";
+                                break;
 
-                        case "9":
-                            FileInfo info2 = new FileInfo(path);
-                            double fileKB = info2.Length;
-                            // Rounds the size up to three decimals of a kilobyte, e.g. 1500 bytes
-                            // gives 1464.84, then 1465, then 1.465.
-                            double temp = fileKB / 1024 * 1000;
-                            fileKB = Math.Ceiling(temp);
-                            fileKB = fileKB / 1000;
-                            Output_Names = Output_Names + fileKB + ",";
-                            break;
+                            case "9":
+                                // フォルダにはサイズが無いため、空欄にする
+                                if (Directory.Exists(path))
+                                {
+                                    Output_Names = Output_Names + ",";
+                                    break;
+                                }
+                                FileInfo info2 = new FileInfo(path);
+                                double fileKB = info2.Length;
+                                // Rounds the size up to three decimals of a kilobyte, e.g. 1500 bytes
+                                // gives 1464.84, then 1465, then 1.465.
+                                double temp = fileKB / 1024 * 1000;
+                                fileKB = Math.Ceiling(temp);
+                                fileKB = fileKB / 1000;
+                                Output_Names = Output_Names + fileKB + ",";
+                                break;
 
-                        case "10":
-                            FileItem = "タイトル";
-                            GetPropertyCollection();
-                            // FileProperty is the column index that GetPropertyCollection found
-                            // for FileItem in this file's folder.
-                            string title = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + title + ",";
-                            break;
+                            case "10":
+                                FileItem = "タイトル";
+                                GetPropertyCollection();
+                                // FileProperty is the column index that GetPropertyCollection found
+                                // for FileItem in this file's folder.
+                                string title = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + title + ",";
+                                break;
 
-                        case "11":
-                            FileItem = "表題";
-                            GetPropertyCollection();
-                            string subject = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + subject + ",";
-                            break;
+                            case "11":
+                                FileItem = "表題";
+                                GetPropertyCollection();
+                                string subject = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + subject + ",";
+                                break;
 
-                        case "12":
-                            FileItem = "作成者";
-                            GetPropertyCollection();
-                            string author = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + author + ",";
-                            break;
+                            case "12":
+                                FileItem = "作成者";
+                                GetPropertyCollection();
+                                string author = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + author + ",";
+                                break;
 
-                        case "13":
-                            FileItem = "カテゴリ";
-                            GetPropertyCollection();
-                            string category = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + category + ",";
-                            break;
+                            case "13":
+                                FileItem = "カテゴリ";
+                                GetPropertyCollection();
+                                string category = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + category + ",";
+                                break;
 
-                        case "14":
-                            FileItem = "属性";
-                            GetPropertyCollection();
-                            string property = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + property + ",";
-                            break;
+                            case "14":
+                                FileItem = "属性";
+                                GetPropertyCollection();
+                                string property = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + property + ",";
+                                break;
 
-                        case "15":
-                            FileItem = "コメント";
-                            GetPropertyCollection();
-                            string comment = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + comment + ",";
-                            break;
+                            case "15":
+                                FileItem = "コメント";
+                                GetPropertyCollection();
+                                string comment = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + comment + ",";
+                                break;
 
-                        case "16":
-                            FileItem = "種類";
-                            GetPropertyCollection();
-                            string kind = ff.GetDetailsOf(fi, FileProperty);
-                            Output_Names = Output_Names + kind + ",";
-                            break;
+                            case "16":
+                                FileItem = "種類";
+                                GetPropertyCollection();
+                                string kind = ff.GetDetailsOf(fi, FileProperty);
+                                Output_Names = Output_Names + kind + ",";
+                                break;
+                        }
                     }
                 }
+
+                // StreamWriterで保存
+                sw.Write(Output_Names.TrimEnd(new Char[] { ',' }));
             }
-
-            // StreamWriterで保存
-            sw.Write(Output_Names.TrimEnd(new Char[] { ',' }));
-
-            // ファイルを閉じる
-            sw.Close();
+            finally
+            {
+                // ファイルを閉じる
+                sw.Close();
+            }
 
             MessageBox.Show("作成が完了しました！");
         }

@@ -32,17 +32,22 @@ namespace FILM.Tests
             return form;
         }
 
-        [Fact]
-        public void Create_WritesHeaderAndOneRowPerFile()
+        // 保存先は"..."で選んだ末尾"\"付き、または手入力の末尾なし
+        [Theory]
+        [InlineData(@"\")]
+        [InlineData("")]
+        public void Create_WritesHeaderAndOneRowPerFile(string separator)
         {
             string a = Path.Combine(WorkDir, "a.txt");
             string b = Path.Combine(WorkDir, "b");
+            string c = Path.Combine(WorkDir, "c");
             File.WriteAllBytes(a, new byte[1500]);
             File.WriteAllBytes(b, new byte[10]);
+            Directory.CreateDirectory(c);
             byte[] title = Encoding.UTF8.GetBytes("題名");
             Assert.Equal(0, setxattr(a, "user.dublincore.title", title, (UIntPtr)title.Length, 0));
 
-            Form1 form = Fill("list.csv", WorkDir + @"\", new[] { a, b },
+            Form1 form = Fill("list.csv", WorkDir + separator, new[] { a, b, c },
                 "ファイル名(拡張子なし)", "ファイルサイズ(Byte)", "ファイルサイズ(KB)", "絶対パス", "タイトル", "種類");
             string message = Answer(DialogResult.OK, Part<Button>(form, "OkButton").PerformClick);
 
@@ -50,7 +55,8 @@ namespace FILM.Tests
             Assert.Equal(
                 "ファイル名(拡張子なし),ファイルサイズ(Byte),ファイルサイズ(KB),絶対パス,タイトル,種類\n" +
                 "a,1500,1.465," + WorkDir + @"\a.txt,題名,TXT ファイル" + "\n" +
-                "b,10,0.01," + WorkDir + @"\b,,ファイル",
+                "b,10,0.01," + WorkDir + @"\b,,ファイル" + "\n" +
+                "c,,," + WorkDir + @"\c,,ファイル フォルダー",
                 File.ReadAllText(Path.Combine(WorkDir, "list.csv"), Encoding.Default));
         }
 
