@@ -33,7 +33,7 @@ namespace FILM
             FolderBrowserDialog fold = new FolderBrowserDialog();
             if (fold.ShowDialog() == DialogResult.OK)
             {
-                // ファイル名と連結するため、末尾に区切り文字を付ける
+                // Form1の保存先と同じく、末尾に区切り文字を付ける
                 PathBox.Text = fold.SelectedPath + @"\";
             }
         }

@@ -102,8 +102,15 @@ namespace FILM.Tests
                 }
             };
             timer.Start();
-            action();
-            timer.Stop();
+            // 操作が例外で終わっても、次のテストのダイアログに答えないよう止める
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
             return text;
         }
     }
