@@ -381,8 +381,8 @@ namespace FILM
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
 
-        private Shell32.Folder ff;
-        private Shell32.FolderItem fi;
+        private Shell32.Folder ShellFolder;
+        private Shell32.FolderItem ShellItem;
         private string FileItem;
         private int FileProperty;
     }

@@ -472,10 +472,10 @@ namespace FILM
 
                     //ファイル情報を取得するためのOBject型の生成
                     Shell32.ShellClass shell = new Shell32.ShellClass();
-                    // ff and fi are fields because GetPropertyCollection reads ff, so they must be set
-                    // for the current file before any property case runs.
-                    ff = shell.NameSpace(FileList.Items[i].SubItems[1].Text + "\\");
-                    fi = ff.ParseName(FileList.Items[i].Text);
+                    // ShellFolder and ShellItem are fields because GetPropertyCollection reads ShellFolder, so
+                    // they must be set for the current file before any property case runs.
+                    ShellFolder = shell.NameSpace(FileList.Items[i].SubItems[1].Text + "\\");
+                    ShellItem = ShellFolder.ParseName(FileList.Items[i].Text);
 
                     // Drops the comma after the header or after the previous file's row and starts a
                     // new line, so each record ends cleanly; the last row's comma is trimmed at write
@@ -551,49 +551,49 @@ namespace FILM
                                 GetPropertyCollection();
                                 // FileProperty is the column index that GetPropertyCollection found
                                 // for FileItem in this file's folder.
-                                string title = ff.GetDetailsOf(fi, FileProperty);
+                                string title = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + title + ",";
                                 break;
 
                             case "11":
                                 FileItem = "表題";
                                 GetPropertyCollection();
-                                string subject = ff.GetDetailsOf(fi, FileProperty);
+                                string subject = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + subject + ",";
                                 break;
 
                             case "12":
                                 FileItem = "作成者";
                                 GetPropertyCollection();
-                                string author = ff.GetDetailsOf(fi, FileProperty);
+                                string author = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + author + ",";
                                 break;
 
                             case "13":
                                 FileItem = "カテゴリ";
                                 GetPropertyCollection();
-                                string category = ff.GetDetailsOf(fi, FileProperty);
+                                string category = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + category + ",";
                                 break;
 
                             case "14":
                                 FileItem = "属性";
                                 GetPropertyCollection();
-                                string property = ff.GetDetailsOf(fi, FileProperty);
+                                string property = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + property + ",";
                                 break;
 
                             case "15":
                                 FileItem = "コメント";
                                 GetPropertyCollection();
-                                string comment = ff.GetDetailsOf(fi, FileProperty);
+                                string comment = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + comment + ",";
                                 break;
 
                             case "16":
                                 FileItem = "種類";
                                 GetPropertyCollection();
-                                string kind = ff.GetDetailsOf(fi, FileProperty);
+                                string kind = ShellFolder.GetDetailsOf(ShellItem, FileProperty);
                                 Output_Names = Output_Names + kind + ",";
                                 break;
                         }
@@ -668,7 +668,7 @@ namespace FILM
             for (int i = 0; i < 500; i++)
             {
                 //属性項目の取得
-                string p = ff.GetDetailsOf(null, i);
+                string p = ShellFolder.GetDetailsOf(null, i);
                 if (!string.IsNullOrEmpty(p))
                 {
                     // Compares with the shell's display name for the column, so FileItem must
