@@ -368,14 +368,13 @@ namespace FILM
                 return;
             }
 
-            // num1 gives the number of columns in every row; num2 gives the number of data rows.
-            int num1 = OutCollection.Items.Count;        // 出力する項目数
-            int num2 = FileList.Items.Count; // ファイル数
+            int itemCount = OutCollection.Items.Count;        // 出力する項目数
+            int fileCount = FileList.Items.Count; // ファイル数
 
             string Output_Names = "";
             string Output_Codes = "";
 
-            for (int j = 0; j < num1; j++)     // 出力する項目取得
+            for (int j = 0; j < itemCount; j++)     // 出力する項目取得
             {
                 Output_Names = Output_Names + OutCollection.Items[j].ToString() + ",";
 
@@ -447,7 +446,7 @@ namespace FILM
                         Output_Codes = Output_Codes + "16";
                         break;
                 }
-                if (j == num1)
+                if (j == itemCount)
                 {
                     Output_Codes = Output_Codes.TrimEnd(new Char[] { ',' }) + "\n";
                 }
@@ -458,13 +457,13 @@ namespace FILM
             }
 
             // Codes were joined with a trailing comma, so the split array has one extra empty
-            // element; Out[n] is read only for n below num1, so that element is never used.
-            string[] Out = Output_Codes.Split(',');     // 選択された出力する項目を区切って配列に入れる
+            // element; codes[n] is read only for n below itemCount, so that element is never used.
+            string[] codes = Output_Codes.Split(',');     // 選択された出力する項目を区切って配列に入れる
 
             // 途中で例外が起きても、ファイルを閉じる
             try
             {
-                for (int i = 0; i < num2; i++)    // ファイル数取得
+                for (int i = 0; i < fileCount; i++)    // ファイル数取得
                 {
                     // Full path rebuilt from the folder column and the name, written as 絶対パス and used
                     // by the date and size lookups.
@@ -482,9 +481,9 @@ namespace FILM
                     // time.
                     Output_Names = Output_Names.TrimEnd(new Char[] { ',' }) + "\n";
 
-                    for (int n = 0; n < num1; n++) //　選択された出力する項目から呼び出されたIDの内容取得
+                    for (int n = 0; n < itemCount; n++) //　選択された出力する項目から呼び出されたIDの内容取得
                     {
-                        switch (Out[n])
+                        switch (codes[n])
                         {
                             case "1":
                                 Output_Names = Output_Names + Path.GetFileNameWithoutExtension(FileList.Items[i].Text) + ",";
