@@ -539,8 +539,7 @@ namespace FILM
                                 double fileKB = info2.Length;
                                 // Rounds the size up to three decimals of a kilobyte, e.g. 1500 bytes
                                 // gives 1464.84, then 1465, then 1.465.
-                                double temp = fileKB / 1024 * 1000;
-                                fileKB = Math.Ceiling(temp);
+                                fileKB = Math.Ceiling(fileKB / 1024 * 1000);
                                 fileKB = fileKB / 1000;
                                 Output_Names = Output_Names + fileKB + ",";
                                 break;
@@ -660,9 +659,6 @@ namespace FILM
         /// </summary>
         private void GetPropertyCollection()
         {
-            //ファイル情報を取得するためのOBject型の生成
-            Shell32.ShellClass shell = new Shell32.ShellClass();
-
             //ファイル情報の取得
             for (int i = 0; i < 500; i++)
             {
